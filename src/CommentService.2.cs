@@ -1,0 +1,45 @@
+namespace harmadik_backend_app.Services;
+
+using System.Collections.Generic;
+using System.Linq;
+using harmadik_backend_app.Models;
+public static class CommentService
+{
+    static int nextId = 3;
+    
+    static List<Comment> Comments {get;}
+    
+    /// <summary>
+    /// Returns the stored list itself, so changes by callers alter the kept comments.
+    /// </summary>
+    public static List<Comment> GetAll() => Comments;
+
+    public static Comment? Get(int id) => Comments.FirstOrDefault(p => p.Id == id);
+    
+    public static void Add(Comment comment)
+    {
+        // Any Id the caller set is overwritten, and numbers only grow, so a deleted number is
+        // never reused.
+        comment.Id = nextId++;
+        Comments.Add(comment);
+    }
+
+    public static void Delete(int id)
+    {
+        Comment? c = Get(id);
+        if(c is null)
+        return;
+        
+        Comments.Remove(c);
+    }
+
+    public static void Update(Comment comment)
+    {
+        // An unknown Id is ignored, not added.
+        int index = Comments.FindIndex(p => p.Id == comment.Id);
+        if (index == -1)
+        return;
+
+        Comments[index] = comment;
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using harmadik_backend_app.Models;
+
+namespace harmadik_backend_app.Services
+{
+    public static partial class CommentService
+    {
+        /// <summary>
+        /// Shared across all requests; unsynchronized increments can race.
+        /// </summary>
+        private static int nextId = 0;
+
+        /// <summary>
+        /// Getter-only; contents mutate, reference never reassigned here.
+        /// </summary>
+        private static List<Comment> Comments { get; }
+    }
+}
