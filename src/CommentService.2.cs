@@ -3,11 +3,9 @@ namespace harmadik_backend_app.Services;
 using System.Collections.Generic;
 using System.Linq;
 using harmadik_backend_app.Models;
-public static class CommentService
+public static partial class CommentService
 {
-    static int nextId = 3;
-    
-    static List<Comment> Comments {get;}
+    static CommentService() => Comments = new List<Comment>();
     
     /// <summary>
     /// Returns the stored list itself, so changes by callers alter the kept comments.

@@ -1,0 +1,7 @@
+namespace harmadik_backend_app.Models;
+
+public class Comment
+{
+    public int Id { get; set; }
+    public string? Text { get; set; }
+}
