@@ -12,32 +12,41 @@ public static partial class CommentService
     /// </summary>
     public static List<Comment> GetAll() => Comments;
 
-    public static Comment? Get(int id) => Comments.FirstOrDefault(p => p.Id == id);
+    public static Comment? Get(int id) { lock (Comments) return Comments.FirstOrDefault(p => p.Id == id); }
     
     public static void Add(Comment comment)
     {
         // Any Id the caller set is overwritten, and numbers only grow, so a deleted number is
         // never reused.
-        comment.Id = nextId++;
-        Comments.Add(comment);
+        lock (Comments)
+        {
+            comment.Id = nextId++;
+            Comments.Add(comment);
+        }
     }
 
     public static void Delete(int id)
     {
-        Comment? c = Get(id);
-        if(c is null)
-        return;
-        
-        Comments.Remove(c);
+        lock (Comments)
+        {
+            Comment? c = Get(id);
+            if(c is null)
+            return;
+
+            Comments.Remove(c);
+        }
     }
 
     public static void Update(Comment comment)
     {
         // An unknown Id is ignored, not added.
-        int index = Comments.FindIndex(p => p.Id == comment.Id);
-        if (index == -1)
-        return;
+        lock (Comments)
+        {
+            int index = Comments.FindIndex(p => p.Id == comment.Id);
+            if (index == -1)
+            return;
 
-        Comments[index] = comment;
+            Comments[index] = comment;
+        }
     }
 }

@@ -6,7 +6,7 @@ namespace harmadik_backend_app.Services
     public static partial class CommentService
     {
         /// <summary>
-        /// Shared across all requests; unsynchronized increments can race.
+        /// Shared across all requests; taken under the lock on Comments.
         /// </summary>
         private static int nextId = 0;
 

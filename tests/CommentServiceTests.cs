@@ -27,7 +27,8 @@ public class CommentServiceTests
     {
         var a = Added();
         CommentService.Delete(a.Id);
-        Assert.Equal(a.Id + 1, Added().Id);
+        System.Threading.Tasks.Parallel.For(0, 999999, _ => Added());
+        Assert.Equal(a.Id + 1000000, Added().Id);
     }
 
     [Fact]
